@@ -98,7 +98,7 @@ namespace AstroTools.Tests
 
         [Theory]
         [InlineData(18, 90)]
-        [InlineData(6, -90)]
+        [InlineData(0, 180)]
         [InlineData(12, 0)]
         public void LongitudeGoogle_WrapsIntoPlusMinus180(double hours, double longitude)
         {
