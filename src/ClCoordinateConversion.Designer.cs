@@ -51,7 +51,7 @@ namespace AstroTools
             span = TargetDate - new DateTime(0x7d0, 1, 1, 0, 0, 0, 0);
             Years = span.TotalDays / 365.25;
             dRaCorr = (dDec * Years) + (((StartJahr * Math.Sin(RaRad)) * Math.Tan(DecRad)) * Years);
-            dDecCorr = (StartJahr * Math.Cos(RaRad)) * Years * Math.Sign(DecRad);
+            dDecCorr = (StartJahr * Math.Cos(RaRad)) * Years;
             switch (Epoche)
             {
                 case Epoche.Current:

@@ -31,6 +31,10 @@ namespace AstroTools.Tests
             Assert.Equal("0h00m30.7s", c.RightAscension.Current.AsString);
             Assert.Equal(30.75, c.RightAscension.Current.Second, 2);
             Assert.Equal(0.128 - 180, c.RightAscension.Current.LongitudeGoogle, 3);
+
+            // A southern object moves north by the same amount.
+            var south = new ClCoordinateConversion(-10, 0, Epoche.J2000, Target);
+            Assert.Equal("-9°56'39.6\"", south.Declination.Current.AsString);
         }
 
         [Fact]
