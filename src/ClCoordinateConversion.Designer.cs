@@ -95,12 +95,12 @@ namespace AstroTools
             {
                 Result.DegreeF = DegreeF;
                 Result.Degree = checked((int)Math.Round(Math.Ceiling(DegreeF)));
-                mM = -((DegreeF - Result.Degree) * 60d);
+                mM = (Result.Degree - DegreeF) * 60d;
                 Result.Minute = checked((int)Math.Round(Conversion.Int(mM)));
                 Result.Second = (mM - Result.Minute) * 60d;
                 TempVar = new string[]
                 {
-                    Conversions.ToString(Result.Degree) + CharGrad,
+                    "-" + Conversions.ToString(Math.Abs(Result.Degree)) + CharGrad,
                     Result.Minute.ToString("00") + CharMinute,
                     Result.Second.ToString("0.0") + CharSekunde
                 };

@@ -98,6 +98,8 @@ namespace AstroTools.Tests
 
             Assert.Equal(-16, c.Declination.J2000.Degree);
             Assert.Equal("-16°42'58.0\"", c.Declination.J2000.AsString);
+            Assert.Equal("-0°30'0.0\"", new ClCoordinateConversion(-0.5, 0, Epoche.J2000, Target).Declination.J2000.AsString);
+            Assert.Equal("-10°00'0.0\"", new ClCoordinateConversion(-10, 0, Epoche.J2000, Target).Declination.J2000.AsString);
         }
 
         [Theory]
