@@ -114,6 +114,14 @@ namespace AstroTools
             double Rest;
             ArcusRa Result;
             string[] TempVar;
+            if (HourF < 0)
+            {
+                HourF += 24;
+            }
+            if (HourF >= 24)
+            {
+                HourF -= 24;
+            }
             Result.HourF = HourF;
             Result.Hour = checked((int)Math.Round(Conversion.Int(HourF)));
             Rest = (HourF - Result.Hour) * 60;
