@@ -159,7 +159,7 @@ namespace AstroTools
                 iDeg = 0;
                 iMin = 0;
                 fSek = 0f;
-                StartMin = 0;
+                StartMin = 1;
                 try
                 {
                     Gms = Strings.Replace(Gms, " ", "", 1, -1, CompareMethod.Binary);

@@ -86,8 +86,8 @@ namespace AstroTools.Tests
             Assert.Equal(0, empty.Declination.J2000.DegreeF);
             Assert.Equal(12, empty.RightAscension.J2000.HourF);
 
-            // A minute mark with no degree sign before it cannot be read.
-            var unreadable = new ClCoordinateConversion("16'30\"S", "", Target);
+            // A degree too large for the whole-degree field cannot be read.
+            var unreadable = new ClCoordinateConversion("9999999999°N", "", Target);
             Assert.Equal(0, unreadable.Declination.J2000.DegreeF);
         }
 
