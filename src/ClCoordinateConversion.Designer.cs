@@ -39,19 +39,19 @@ namespace AstroTools
             double dDecCorr;
             double DecRad;
             double RaRad;
-            double dDec;
-            double StartJahr;
+            double RaRatePerYear;
+            double DecRatePerYear;
             double Years;
             DecRad = (DeclinationDegree * 3.1415926535897931) / 180;
             RaRad = (RightAscensionHours * 3.1415926535897931) / 12;
-            dDec = 3.0741899999999999;
-            StartJahr = 1.33589;
-            dDec = ((dDec * 3.1415926535897931) / 12) / 60 / 60;
-            StartJahr = ((StartJahr * 3.1415926535897931) / 12) / 60 / 60;
+            RaRatePerYear = 3.0741899999999999;
+            DecRatePerYear = 1.33589;
+            RaRatePerYear = ((RaRatePerYear * 3.1415926535897931) / 12) / 60 / 60;
+            DecRatePerYear = ((DecRatePerYear * 3.1415926535897931) / 12) / 60 / 60;
             span = TargetDate - new DateTime(0x7d0, 1, 1, 0, 0, 0, 0);
             Years = span.TotalDays / 365.25;
-            dRaCorr = (dDec * Years) + (((StartJahr * Math.Sin(RaRad)) * Math.Tan(DecRad)) * Years);
-            dDecCorr = (StartJahr * Math.Cos(RaRad)) * Years;
+            dRaCorr = (RaRatePerYear * Years) + (((DecRatePerYear * Math.Sin(RaRad)) * Math.Tan(DecRad)) * Years);
+            dDecCorr = (DecRatePerYear * Math.Cos(RaRad)) * Years;
             switch (Epoche)
             {
                 case Epoche.Current:
