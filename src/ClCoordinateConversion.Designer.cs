@@ -42,12 +42,12 @@ namespace AstroTools
             double RaRatePerYear;
             double DecRatePerYear;
             double Years;
-            DecRad = (DeclinationDegree * 3.1415926535897931) / 180;
-            RaRad = (RightAscensionHours * 3.1415926535897931) / 12;
+            DecRad = (DeclinationDegree * Math.PI) / 180;
+            RaRad = (RightAscensionHours * Math.PI) / 12;
             RaRatePerYear = 3.0741899999999999;
             DecRatePerYear = 1.33589;
-            RaRatePerYear = ((RaRatePerYear * 3.1415926535897931) / 12) / 60 / 60;
-            DecRatePerYear = ((DecRatePerYear * 3.1415926535897931) / 12) / 60 / 60;
+            RaRatePerYear = ((RaRatePerYear * Math.PI) / 12) / 60 / 60;
+            DecRatePerYear = ((DecRatePerYear * Math.PI) / 12) / 60 / 60;
             span = TargetDate - new DateTime(0x7d0, 1, 1, 0, 0, 0, 0);
             Years = span.TotalDays / 365.25;
             dRaCorr = (RaRatePerYear * Years) + (((DecRatePerYear * Math.Sin(RaRad)) * Math.Tan(DecRad)) * Years);
@@ -56,16 +56,16 @@ namespace AstroTools
             {
                 case Epoche.Current:
                     this.Declination.Current = this.DeDMS(DeclinationDegree);
-                    this.Declination.J2000 = this.DeDMS(((DecRad - dDecCorr) * 180) / 3.1415926535897931);
+                    this.Declination.J2000 = this.DeDMS(((DecRad - dDecCorr) * 180) / Math.PI);
                     this.RightAscension.Current = this.RaHMS(RightAscensionHours);
-                    this.RightAscension.J2000 = this.RaHMS(((RaRad - dRaCorr) * 12) / 3.1415926535897931);
+                    this.RightAscension.J2000 = this.RaHMS(((RaRad - dRaCorr) * 12) / Math.PI);
                     break;
 
                 case Epoche.J2000:
                     this.Declination.J2000 = this.DeDMS(DeclinationDegree);
-                    this.Declination.Current = this.DeDMS(((DecRad + dDecCorr) * 180) / 3.1415926535897931);
+                    this.Declination.Current = this.DeDMS(((DecRad + dDecCorr) * 180) / Math.PI);
                     this.RightAscension.J2000 = this.RaHMS(RightAscensionHours);
-                    this.RightAscension.Current = this.RaHMS(((RaRad + dRaCorr) * 12) / 3.1415926535897931);
+                    this.RightAscension.Current = this.RaHMS(((RaRad + dRaCorr) * 12) / Math.PI);
                     break;
             }
         }
