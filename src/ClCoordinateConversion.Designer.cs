@@ -48,7 +48,7 @@ namespace AstroTools
             DecRatePerYear = 1.33589;
             RaRatePerYear = ((RaRatePerYear * Math.PI) / 12) / 60 / 60;
             DecRatePerYear = ((DecRatePerYear * Math.PI) / 12) / 60 / 60;
-            span = TargetDate - new DateTime(0x7d0, 1, 1, 0, 0, 0, 0);
+            span = TargetDate - new DateTime(2000, 1, 1, 0, 0, 0, 0);
             Years = span.TotalDays / 365.25;
             dRaCorr = (RaRatePerYear * Years) + (((DecRatePerYear * Math.Sin(RaRad)) * Math.Tan(DecRad)) * Years);
             dDecCorr = (DecRatePerYear * Math.Cos(RaRad)) * Years;
