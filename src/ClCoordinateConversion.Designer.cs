@@ -75,7 +75,6 @@ namespace AstroTools
             double Rest;
             double mM;
             ArcusDe Result;
-            string[] TempVar;
             if (DegreeF >= 0)
             {
                 Result.DegreeF = DegreeF;
@@ -83,13 +82,10 @@ namespace AstroTools
                 Rest = (DegreeF - Result.Degree) * 60d;
                 Result.Minute = checked((int)Math.Round(Conversion.Int(Rest)));
                 Result.Second = (Rest - Result.Minute) * 60d;
-                TempVar = new string[]
-                {
+                Result.AsString = string.Concat(
                     Conversions.ToString(Result.Degree) + CharGrad,
                     Result.Minute.ToString("00") + CharMinute,
-                    Result.Second.ToString("0.0") + CharSekunde
-                };
-                Result.AsString = string.Concat(TempVar);
+                    Result.Second.ToString("0.0") + CharSekunde);
             }
             else
             {
@@ -98,13 +94,10 @@ namespace AstroTools
                 mM = (Result.Degree - DegreeF) * 60d;
                 Result.Minute = checked((int)Math.Round(Conversion.Int(mM)));
                 Result.Second = (mM - Result.Minute) * 60d;
-                TempVar = new string[]
-                {
+                Result.AsString = string.Concat(
                     "-" + Conversions.ToString(Math.Abs(Result.Degree)) + CharGrad,
                     Result.Minute.ToString("00") + CharMinute,
-                    Result.Second.ToString("0.0") + CharSekunde
-                };
-                Result.AsString = string.Concat(TempVar);
+                    Result.Second.ToString("0.0") + CharSekunde);
             }
             return Result;
         }
@@ -113,7 +106,6 @@ namespace AstroTools
         {
             double Rest;
             ArcusRa Result;
-            string[] TempVar;
             if (HourF < 0)
             {
                 HourF += 24;
@@ -127,13 +119,10 @@ namespace AstroTools
             Rest = (HourF - Result.Hour) * 60;
             Result.Minute = checked((int)Math.Round(Conversion.Int(Rest)));
             Result.Second = (Rest - Result.Minute) * 60d;
-            TempVar = new string[]
-            {
+            Result.AsString = string.Concat(
                 Conversions.ToString(Result.Hour) + CharStd,
                 Result.Minute.ToString("00") + CharMin,
-                Result.Second.ToString("0.0") + CharSek
-            };
-            Result.AsString = string.Concat(TempVar);
+                Result.Second.ToString("0.0") + CharSek);
             Result.LongitudeGoogle = (Result.HourF * 15) + 180;
             if (Result.LongitudeGoogle > 360)
             {
