@@ -180,11 +180,9 @@ namespace AstroTools
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ProjectData.SetProjectError(ex);
                     Result = 0;
-                    ProjectData.ClearProjectError();
                 }
             }
             else
