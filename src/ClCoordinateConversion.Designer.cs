@@ -1,8 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Resources;
-using System.Runtime.CompilerServices;
 
 namespace AstroTools
 {
